@@ -7,11 +7,11 @@ namespace GetAuthorsClient
   {
     static void Main(string[] args)
     {
-      SqlConnection connection = new SqlConnection("server=.;integrated security=sspi;database=pubs");
-      SqlCommand command = new SqlCommand("select * from authors", connection);
+      using SqlConnection connection = new SqlConnection("server=.;integrated security=sspi;database=pubs");
+      using SqlCommand command = new SqlCommand("select * from authors", connection);
       // ExecuteReader throws on a closed connection, so the connection must be opened first.
       connection.Open();
-      SqlDataReader reader = command.ExecuteReader();
+      using SqlDataReader reader = command.ExecuteReader();
       // An empty table prints nothing.
       while (reader.Read())
         Console.WriteLine(reader[0]);

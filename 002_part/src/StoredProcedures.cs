@@ -12,7 +12,7 @@ public class StoredProcedures
         {
             // The context connection reuses the calling session, so the delete enlists in the
             // caller's transaction.
-            SqlConnection conn = new SqlConnection("context connection=true");
+            using SqlConnection conn = new SqlConnection("context connection=true");
             SqlCommand cmd = new SqlCommand("delete jobs where job_id =3", conn);
             conn.Open();
             SqlContext.Pipe.ExecuteAndSend(cmd);
